@@ -1,0 +1,94 @@
+using System;
+using System.Management; 
+namespace WindowsMediaPlay
+{
+    public class getClientInfo
+    {
+        //获取计算机名
+        public string GetHostName()
+        {
+            return System.Net.Dns.GetHostName();
+        }
+
+
+        // 获取CPU.
+        public string GetCpuId()
+        {
+            // "None" remains when no processor is listed or the WMI query throws.
+            string strCpu = "None";
+            try
+            {
+                ManagementClass mc = new ManagementClass("Win32_Processor");
+                ManagementObjectCollection moc = mc.GetInstances();
+                foreach (ManagementObject mo in moc)
+                {
+                    if (mo.Properties["ProcessorID"] == null)
+                    {
+                        strCpu = "None";
+                    }
+                    else
+                    {
+                        strCpu = mo.Properties["ProcessorID"].Value.ToString().Trim();
+                }
+                    // Only the first processor returned is read, so multi-socket machines report
+                    // one ID.
+                    break;
+                }
+                return strCpu;
+            }
+            catch
+            {
+                return strCpu;
+            }
+
+            
+        }
+
+        // 获取硬盘.
+        public string GetMainHardDiskId()
+        {
+            // "None" covers no disk listed, a null serial, or a failed query.
+            string strHardDiskId = "None";
+            try
+            {
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                foreach (ManagementObject mo in searcher.Get())
+                {
+                    if (mo["SerialNumber"] == null)
+                    {
+                        strHardDiskId = "None";
+                    }
+                    else
+                    {
+                        strHardDiskId = mo["SerialNumber"].ToString().Trim();
+                }
+                    // Only the first physical medium in query order is read, not necessarily the
+                    // system disk.
+                    break;
+                }
+                return strHardDiskId;
+            }
+            catch
+            {
+                return strHardDiskId;
+            }
+        }
+
+        //获取IP
+        public string GetIP()
+        {
+            try
+            {
+                // Each call creates a new proxy and blocks on a network request.
+                WebReference.Service1 s = new WebReference.Service1();  
+                return s.GetWebClientIp();
+            }
+            catch
+            {
+                // Any failure of the web call, such as no network, yields the loopback address, so
+                // callers always get a string.
+                return "127.0.0.1";
+            }
+         }
+    }
+}
