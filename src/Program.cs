@@ -15,7 +15,7 @@ namespace WindowsMediaPlay
             // Must run before any form is created, or WinForms throws an
             // InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            Application.Run(new Menu());
         }
 
     }
