@@ -4,7 +4,6 @@ namespace WindowsMediaPlay
     {
         private void InitializeComponent()
         {
-            this.ClientSize = new System.Drawing.Size(800, 450);
             this.Text = common.softwardName;
         }
     }

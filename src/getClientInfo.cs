@@ -18,8 +18,8 @@ namespace WindowsMediaPlay
             string strCpu = "None";
             try
             {
-                ManagementClass mc = new ManagementClass("Win32_Processor");
-                ManagementObjectCollection moc = mc.GetInstances();
+                using (ManagementClass mc = new ManagementClass("Win32_Processor"))
+                using (ManagementObjectCollection moc = mc.GetInstances())
                 foreach (ManagementObject mo in moc)
                 {
                     if (mo.Properties["ProcessorID"] == null)
@@ -51,8 +51,9 @@ namespace WindowsMediaPlay
             string strHardDiskId = "None";
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                foreach (ManagementObject mo in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia"))
+                using (ManagementObjectCollection moc = searcher.Get())
+                foreach (ManagementObject mo in moc)
                 {
                     if (mo["SerialNumber"] == null)
                     {

@@ -1,6 +1,7 @@
 // Stand-in for WMI (System.Management), which Mono lacks. A class's instances are the lines
 // of wmi/<class name> in the working folder: Name=Value pairs split by ';', a bare Name is null.
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 
@@ -18,7 +19,7 @@ namespace System.Management
         public object this[string name] => Properties[name].Value;
     }
 
-    public class ManagementObjectCollection : List<ManagementObject>
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
     {
         public ManagementObjectCollection(string className)
         {
@@ -31,9 +32,11 @@ namespace System.Management
                 Add(mo);
             }
         }
+
+        public void Dispose() { }
     }
 
-    public class ManagementClass
+    public class ManagementClass : Component
     {
         string path;
 
@@ -42,7 +45,7 @@ namespace System.Management
         public ManagementObjectCollection GetInstances() => new ManagementObjectCollection(path);
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : Component
     {
         string query;
 
