@@ -81,8 +81,7 @@ namespace WindowsMediaPlay
             try
             {
                 // Each call creates a new proxy and blocks on a network request.
-                WebReference.Service1 s = new WebReference.Service1();  
-                return s.GetWebClientIp();
+                return new WebReference.Service1().GetWebClientIp();
             }
             catch
             {
